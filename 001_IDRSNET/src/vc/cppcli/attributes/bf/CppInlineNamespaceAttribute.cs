@@ -1,0 +1,15 @@
+namespace vc.cppcli.attributes.bf
+{
+    using System;
+
+    /// <summary>
+    /// The argument is discarded, so the attribute only marks the assembly.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple=true)]
+    internal class CppInlineNamespaceAttribute : Attribute
+    {
+        public CppInlineNamespaceAttribute(string A_0)
+        {
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using IDRS;
+using IDRSNET;
+namespace IDRSNET
+{
+    public unsafe partial class CAttachmentsList : IDisposable
+    {
+
+        internal unsafe IDRS.CAttachmentsList* m_pUnmanagedObject;
+
+        public uint Count
+        {
+            get
+            {
+                uint result;
+                try
+                {
+                    result = Module1.gce(this.m_pUnmanagedObject);
+                }
+                finally
+                {
+                    // Keeps this wrapper reachable until the native call returns, so it is not
+                    // collected while its native list is in use.
+                    GC.KeepAlive(this);
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Both branches run the same release, whatever the value of disposing.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                this.ium();
+            }
+            else
+            {
+                this.ium();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private void Destroy()
+        {
+            this.ium();
+        }
+
+        /// <summary>
+        /// The index is unsigned, so a negative value cannot be passed.
+        /// </summary>
+        public unsafe void RemoveAt(uint uiIndex)
+        {
+            try
+            {
+                Module1.gcg(this.m_pUnmanagedObject, uiIndex);
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe void RemoveAll()
+        {
+            try
+            {
+                Module1.gch(this.m_pUnmanagedObject);
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+
+namespace IDRSNET
+{
+    public partial class CDitherRemoval : IDisposable
+    {
+        internal unsafe IDRS.CDitherRemoval* m_pDitherRemoval;
+        private void DisposeUnmanagedResources()
+        {
+            DisposeCDitherRemoval();
+        }
+        /// <summary>
+        /// Releases the native dither-removal object identically on both paths.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeCDitherRemoval();
+            }
+            else
+            {
+                DisposeCDitherRemoval();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            // Finalizer is skipped once the native object is released.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Runtime.InteropServices;
+
+namespace IDRSNET
+{
+    public partial class CPageZoneGraphic : CPageZone
+    {
+        private void Destroy()
+        {
+            ReleaseNative();
+        }
+
+        /// <summary>
+        /// Releases this layer first and then the base zone; finally makes sure the base step
+        /// always runs.
+        /// </summary>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    Destroy();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+                return;
+            }
+
+            try
+            {
+                ReleaseNative();
+            }
+            finally
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

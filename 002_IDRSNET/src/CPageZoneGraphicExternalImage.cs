@@ -1,0 +1,43 @@
+using System.Runtime.InteropServices;
+
+namespace IDRSNET
+{
+    public partial class CPageZoneGraphicExternalImage : CPageZoneGraphic
+    {
+        private void Destroy()
+        {
+            ReleaseNative();
+        }
+
+        /// <summary>
+        /// Releases this layer before the graphic base; the finally block keeps that chain going
+        /// after an exception.
+        /// </summary>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    Destroy();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+                return;
+            }
+
+            try
+            {
+                ReleaseNative();
+            }
+            finally
+            {
+                base.Dispose(false);
+            }
+        }
+
+        internal CImage m_objCachedImage;
+    }
+}

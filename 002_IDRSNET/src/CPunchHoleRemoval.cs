@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+
+
+namespace IDRSNET
+{
+    public partial class CPunchHoleRemoval : CObjIdrs, IDisposable
+    {
+        internal unsafe IDRS.CPunchHoleRemoval* m_pPunchHoleRemoval;
+        private void queueFreePointers()
+        {
+            freeUnmanagedPointers();
+        }
+        /// <summary>
+        /// Both paths free the native pointers; queueFreePointers uses the same routine.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                freeUnmanagedPointers();
+            }
+            else
+            {
+                freeUnmanagedPointers();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            // Native pointers are already freed, so finalization is suppressed.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

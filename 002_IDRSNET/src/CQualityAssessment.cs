@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+
+namespace IDRSNET
+{
+    public partial class CQualityAssessment : IDisposable
+    {
+        internal unsafe IDRS.CQualityAssessment* m_pUnmanagedObject;
+        private void DisposeUnmanagedResources()
+        {
+            DisposeCQualityAssessment();
+        }
+        /// <summary>
+        /// Releases the native quality-assessment object the same way on both paths.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeCQualityAssessment();
+            }
+            else
+            {
+                DisposeCQualityAssessment();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            // Finalizer is skipped once the native object is released.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+
+
+namespace IDRSNET
+{
+    public partial class CRangedPageQueue : IPageQueue, IDisposable
+    {
+        internal unsafe IDRS.CRangedPageQueue* m_pobjRangedPageQueue;
+        private void DisposeUnmanagedResources()
+        {
+            DisposeCRangedPageQueue();
+        }
+        /// <summary>
+        /// Both paths release the native ranged queue identically.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeCRangedPageQueue();
+            }
+            else
+            {
+                DisposeCRangedPageQueue();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            // Suppresses finalization after the native queue is freed.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+
+
+namespace IDRSNET
+{
+    public partial class CResize : IDisposable
+    {
+        internal unsafe IDRS.CResize* m_pUnmanagedObject;
+        private void DisposeUnmanagedResources()
+        {
+            DisposeCResize();
+        }
+        /// <summary>
+        /// Releases the native resize object identically on both paths.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeCResize();
+            }
+            else
+            {
+                DisposeCResize();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            // Finalizer is skipped after explicit release.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

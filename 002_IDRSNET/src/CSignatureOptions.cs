@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IDRSNET
+{
+	//
+	// IDRSSDK wrapper class for CSignatureOptions
+	//
+	public partial class CSignatureOptions : System.IDisposable
+	{
+		internal unsafe IDRS.CSignatureOptions * m_pUnmanagedSignatureOptions;
+
+		#pragma warning disable 414
+		private void Destroy()
+		{
+			FreeUnmanaged();
+		}
+		#pragma warning restore 414
+
+		#region IDisposable Members
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
+		{
+			// Both paths release the native settings.
+			if (disposing)
+			{
+				FreeUnmanaged();
+			}
+			else
+			{
+				FreeUnmanaged();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			// The native settings are already released here, so finalization is skipped to avoid
+			// releasing them twice.
+			GC.SuppressFinalize(this);
+		}
+
+		#endregion
+	}
+}

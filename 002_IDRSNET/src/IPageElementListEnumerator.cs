@@ -1,0 +1,75 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace IDRSNET
+{
+	public partial class IPageElementListEnumerator<T> : IEnumerator<T>
+	{
+		public T Current
+		{
+			get
+			{
+				return m_objCurrent;
+			}
+		}
+
+		public object Current2
+		{
+			get
+			{
+				return m_objCurrent;
+			}
+		}
+
+		object IEnumerator.Current
+		{
+			get
+			{
+				return Current2;
+			}
+		}
+
+		public IPageElementListEnumerator(IObjPtrAccessor<T> argAccessor)
+		{
+			{
+				// -1 means before the first element; the first MoveNext reads index 0.
+				m_iCurrentIndex = -1;
+				m_objAccessor = argAccessor;
+			}
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public virtual bool MoveNext()
+		{
+			{
+				// The count is re-read on every call, so the list's current size decides when
+				// iteration stops.
+				int i = m_iCurrentIndex + 1;
+				m_iCurrentIndex = i;
+				if (i >= m_objAccessor.GetCount())
+				{
+					return false;
+				}
+				m_objCurrent = m_objAccessor.GetAt(m_iCurrentIndex);
+			}
+			return true;
+		}
+
+		public virtual void Reset()
+		{
+			m_iCurrentIndex = -1;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

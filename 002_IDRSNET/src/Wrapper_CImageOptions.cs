@@ -1,0 +1,186 @@
+using System;
+using System.Runtime.CompilerServices;
+using IDRS;
+using System.Runtime.InteropServices;
+
+namespace IDRSNET
+{
+    public class CImageOptionsTiff : CImageOptions
+    {
+        public enum TiffCompression
+        {
+            CCITT4,
+            PACKBITS,
+            TIFF_JPEG,
+            FAX_G4
+        }
+
+        public unsafe TiffCompression Compression
+        {
+            get
+            {
+                try
+                {
+                    // The cast assumes the native options object behind m_objImageOptions is a
+                    // TIFF options object, and the enum values are passed through by position.
+                    return (TiffCompression)((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetCompression();
+                }
+                finally
+                {
+                    // Keeps this wrapper reachable until the native call returns, so a finalizer
+                    // cannot free the native object while it is still in use.
+                    GC.KeepAlive(this);
+                }
+            }
+            set
+            {
+                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetCompression((IDRS.CImageOptionsTiff.IDRS_IMAGE_FILE_FORMAT_TIFF)value);
+                // Placed after the native call so the wrapper stays alive for the whole call.
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe bool AppendToExistingFile
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                try
+                {
+                    // The native flag counts as true only when it equals exactly 1. Any other
+                    // nonzero value reads as false.
+                    Boolean _local1 = (((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetAppendToExistingFile() == 1);
+                    Boolean _local0 = _local1;
+                    return (_local0 == true);
+                }
+                finally
+                {
+                    GC.KeepAlive(this);
+                }
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Boolean _local1 = (true);
+                Boolean _local2 = (value);
+                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetAppendToExistingFile(_local2 == _local1 ? 1 : 0);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe uint RowPerStrip
+        {
+            get
+            {
+                try
+                {
+                    // The value is passed through unchanged, with no range check on this side.
+                    uint _local0 = ((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetRowPerStrip();
+                    return _local0;
+                }
+                finally
+                {
+                    GC.KeepAlive(this);
+                }
+            }
+            set
+            {
+                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetRowPerStrip((uint)value);
+                GC.KeepAlive(this);
+            }
+        }
+
+
+    };
+
+
+    public class CImageOptionsPdf : CImageOptions
+    {
+        public unsafe bool AppendToExistingFile
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                try
+                {
+                    // Same rule as the TIFF option: only a native value of exactly 1 reads as
+                    // true.
+                    Boolean _local1 = (((IDRS.CImageOptionsPdf*)m_objImageOptions)->GetAppendToExistingFile() == 1);
+                    Boolean _local0 = _local1;
+                    return (_local0 == true);
+                }
+                finally
+                {
+                    GC.KeepAlive(this);
+                }
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Boolean _local1 = (true);
+                Boolean _local2 = (value);
+                ((IDRS.CImageOptionsPdf*)m_objImageOptions)->SetAppendToExistingFile(_local2 == _local1 ? 1 : 0);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe byte JpegCompressionQualityFactor
+        {
+            get
+            {
+                try
+                {
+                    // The native value is narrowed to a byte, so anything above 255 wraps. For
+                    // example, 300 reads back as 44.
+                    byte _local0 = (byte)((IDRS.CImageOptionsPdf*)m_objImageOptions)->GetJpegCompressionQualityFactor();
+                    return _local0;
+                }
+                finally
+                {
+                    GC.KeepAlive(this);
+                }
+            }
+            set
+            {
+                ((IDRS.CImageOptionsPdf*)m_objImageOptions)->SetJpegCompressionQualityFactor((byte)value);
+                GC.KeepAlive(this);
+            }
+        }
+
+
+    };
+
+
+    public class CImageOptionsCustom : CImageOptions
+    {
+        public unsafe uint CustomData
+        {
+            get
+            {
+                try
+                {
+                    // The value is stored and returned as is. This wrapper gives it no meaning.
+                    uint _local0 = ((IDRS.CImageOptionsCustom*)m_objImageOptions)->GetCustomData();
+                    return _local0;
+                }
+                finally
+                {
+                    GC.KeepAlive(this);
+                }
+            }
+            set
+            {
+                ((IDRS.CImageOptionsCustom*)m_objImageOptions)->SetCustomData((uint)value);
+                GC.KeepAlive(this);
+            }
+        }
+
+
+    };
+
+
+    internal class CImageOptionsFactory
+    {
+    };
+
+}
