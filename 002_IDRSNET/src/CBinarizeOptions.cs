@@ -39,5 +39,10 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CBinarizeOptions* m_pUnmanagedObject;
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
 }

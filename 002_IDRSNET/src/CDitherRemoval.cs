@@ -7,6 +7,10 @@ namespace IDRSNET
     public partial class CDitherRemoval : IDisposable
     {
         internal unsafe IDRS.CDitherRemoval* m_pDitherRemoval;
+        private unsafe void DisposeCDitherRemoval()
+        {
+            IDRS.NativeHeap.Release(ref m_pDitherRemoval);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCDitherRemoval();

@@ -30,5 +30,10 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CDocumentOutputLite* m_pUnmanagedObject;
+
+        private unsafe void ReleaseUnmanagedObject()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     };
 }

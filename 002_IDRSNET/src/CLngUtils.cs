@@ -8,6 +8,10 @@ namespace IDRSNET
     public partial class CLngUtils : IDisposable
     {
         private unsafe IDRS.CLngUtils* m_pLngUtils;
+        private unsafe void DisposeCLngUtils()
+        {
+            IDRS.NativeHeap.Release(ref m_pLngUtils);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCLngUtils();

@@ -7,6 +7,11 @@ namespace IDRSNET
     {
         internal unsafe IDRS.CPageResults* m_pUnmanagedObject;
 
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
+
         /// <summary>
         /// Runs only when Dispose was skipped, because Dispose suppresses finalisation.
         /// </summary>

@@ -8,6 +8,10 @@ namespace IDRSNET
     public partial class CPersistentPageSet : IPageSet, IDisposable
     {
         internal unsafe IDRS.CPersistentPageSet* m_pPersistentPageSet;
+        private unsafe void DisposeCPersistentPageSet()
+        {
+            IDRS.NativeHeap.Release(ref m_pPersistentPageSet);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCPersistentPageSet();

@@ -67,6 +67,10 @@ namespace IDRSNET
     public partial class CPerspective : IDisposable
     {
         internal unsafe IDRS.CPerspective* m_pUnmanagedObject;
+        private unsafe void DisposeCPerspective()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCPerspective();

@@ -8,6 +8,10 @@ namespace IDRSNET
     public partial class CPunchHoleRemoval : CObjIdrs, IDisposable
     {
         internal unsafe IDRS.CPunchHoleRemoval* m_pPunchHoleRemoval;
+        private unsafe void freeUnmanagedPointers()
+        {
+            IDRS.NativeHeap.Release(ref m_pPunchHoleRemoval);
+        }
         private void queueFreePointers()
         {
             freeUnmanagedPointers();

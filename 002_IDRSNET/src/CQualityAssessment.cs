@@ -7,6 +7,10 @@ namespace IDRSNET
     public partial class CQualityAssessment : IDisposable
     {
         internal unsafe IDRS.CQualityAssessment* m_pUnmanagedObject;
+        private unsafe void DisposeCQualityAssessment()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCQualityAssessment();

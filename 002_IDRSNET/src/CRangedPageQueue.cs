@@ -8,6 +8,10 @@ namespace IDRSNET
     public partial class CRangedPageQueue : IPageQueue, IDisposable
     {
         internal unsafe IDRS.CRangedPageQueue* m_pobjRangedPageQueue;
+        private unsafe void DisposeCRangedPageQueue()
+        {
+            IDRS.NativeHeap.Release(ref m_pobjRangedPageQueue);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCRangedPageQueue();

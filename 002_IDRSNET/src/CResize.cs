@@ -8,6 +8,10 @@ namespace IDRSNET
     public partial class CResize : IDisposable
     {
         internal unsafe IDRS.CResize* m_pUnmanagedObject;
+        private unsafe void DisposeCResize()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCResize();

@@ -7,6 +7,10 @@ namespace IDRSNET
     public partial class CRotate : IDisposable
     {
         internal unsafe IDRS.CRotate* m_pUnmanagedObject;
+        private unsafe void DisposeCRotate()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCRotate();

@@ -7,6 +7,10 @@ namespace IDRSNET
     public partial class CStopwatch : IDisposable
     {
         internal unsafe IDRS.CStopwatch* m_pStopwatch;
+        private unsafe void DisposeCStopwatch()
+        {
+            IDRS.NativeHeap.Release(ref m_pStopwatch);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCStopwatch();

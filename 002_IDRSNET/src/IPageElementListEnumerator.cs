@@ -7,6 +7,12 @@ namespace IDRSNET
 {
 	public partial class IPageElementListEnumerator<T> : IEnumerator<T>
 	{
+		private int m_iCurrentIndex;
+
+		private T m_objCurrent;
+
+		private IObjPtrAccessor<T> m_objAccessor;
+
 		public T Current
 		{
 			get

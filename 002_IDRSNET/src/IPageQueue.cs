@@ -1,0 +1,9 @@
+namespace IDRSNET
+{
+    /// <summary>
+    /// A queue of pages.
+    /// </summary>
+    public interface IPageQueue
+    {
+    }
+}

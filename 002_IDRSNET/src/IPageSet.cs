@@ -1,0 +1,9 @@
+namespace IDRSNET
+{
+    /// <summary>
+    /// A set of pages.
+    /// </summary>
+    public interface IPageSet
+    {
+    }
+}

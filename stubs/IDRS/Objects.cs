@@ -1,0 +1,29 @@
+// Stand-in for the native engine library that IDRSNET wraps: the native types that the library
+// only points at and frees, and the enums it names without naming a member.
+namespace IDRS
+{
+    public struct CExport { }
+    public struct CMemoryStream { }
+    public struct CMemoryStreamHelperData { }
+    public struct CPageColumn { }
+    public struct CPageSection2 { }
+    public struct CPageParagraphListStyle { }
+    public struct CPageStyle { }
+    public struct CPageContent2 { }
+    public struct CBinarizeOptions { }
+    public struct CDitherRemoval { }
+    public struct CDocumentOutputLite { }
+    public struct CLngUtils { }
+    public struct CPageResults { }
+    public struct CPersistentPageSet { }
+    public struct CPerspective { }
+    public struct CPunchHoleRemoval { }
+    public struct CQualityAssessment { }
+    public struct CRangedPageQueue { }
+    public struct CResize { }
+    public struct CRotate { }
+    public struct CStopwatch { }
+
+    public enum IDRS_LANGUAGE { }
+    public enum IDRS_ZONE_TYPE { }
+}
