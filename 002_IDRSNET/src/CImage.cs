@@ -45,6 +45,23 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CPageTableCell* m_pUnmanagedObject;
+
+        public unsafe NativeTableCellHandle(IDRS.CPageTableCell* objUnmanaged)
+        {
+            m_pUnmanagedObject = objUnmanaged;
+        }
+
+        /// <summary>
+        /// Attaches no native cell.
+        /// </summary>
+        public NativeTableCellHandle()
+        {
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
 
     public class TableCellBase : NativeTableCellHandle
@@ -134,6 +151,23 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CPageTextElementAlternative* m_pUnmanagedObject;
+
+        public unsafe NativeTextAlternativeHandle(IDRS.CPageTextElementAlternative* objUnmanaged)
+        {
+            m_pUnmanagedObject = objUnmanaged;
+        }
+
+        /// <summary>
+        /// Attaches no native alternative.
+        /// </summary>
+        public NativeTextAlternativeHandle()
+        {
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.CPageTextElementAlternative.Destroy(ref m_pUnmanagedObject);
+        }
     }
 
     public class TextAlternativeBase : NativeTextAlternativeHandle
@@ -166,6 +200,20 @@ namespace IDRSNET
 
     public partial class CPageTextElementAlternative : TextAlternativeBase
     {
+        /// <summary>
+        /// Wraps an alternative that the engine made; this wrapper then owns it.
+        /// </summary>
+        public unsafe CPageTextElementAlternative(IDRS.CPageTextElementAlternative* objUnmanaged) : base(objUnmanaged)
+        {
+        }
+
+        /// <summary>
+        /// This layer holds nothing of its own; the handle base frees the native alternative.
+        /// </summary>
+        private void ReleaseNative()
+        {
+        }
+
         private void Destroy()
         {
             ReleaseNative();
@@ -180,7 +228,7 @@ namespace IDRSNET
                 {
                     // KeepAlive in finally keeps the native object alive while its string is being
                     // converted.
-                    result = ConversionUtils.ConvertIdrsCWstrToString(NativeMethods.GetAlternativeSolution(m_pUnmanagedObject));
+                    result = ConversionUtils.ConvertIdrsCWstrToString(Module1.GetAlternativeSolution(m_pUnmanagedObject));
                 }
                 finally
                 {
@@ -200,7 +248,7 @@ namespace IDRSNET
                 byte result;
                 try
                 {
-                    result = NativeMethods.GetAlternativeConfidenceLevel(m_pUnmanagedObject);
+                    result = Module1.GetAlternativeConfidenceLevel(m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -212,7 +260,7 @@ namespace IDRSNET
             {
                 try
                 {
-                    NativeMethods.SetAlternativeConfidenceLevel(m_pUnmanagedObject, value);
+                    Module1.SetAlternativeConfidenceLevel(m_pUnmanagedObject, value);
                 }
                 finally
                 {
@@ -250,5 +298,12 @@ namespace IDRSNET
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// An image, named only as the type that an external image zone caches.
+    /// </summary>
+    public class CImage
+    {
     }
 }

@@ -44,6 +44,23 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CPageParagraph* m_pUnmanagedObject;
+
+        public unsafe NativeParagraphHandle(IDRS.CPageParagraph* objUnmanaged)
+        {
+            m_pUnmanagedObject = objUnmanaged;
+        }
+
+        /// <summary>
+        /// Attaches no native paragraph.
+        /// </summary>
+        public NativeParagraphHandle()
+        {
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
 
     public class ParagraphBase : NativeParagraphHandle

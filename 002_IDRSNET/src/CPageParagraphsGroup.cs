@@ -45,6 +45,23 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CPageParagraphsGroup* m_pUnmanagedObject;
+
+        public unsafe NativeParagraphsGroupHandle(IDRS.CPageParagraphsGroup* objUnmanaged)
+        {
+            m_pUnmanagedObject = objUnmanaged;
+        }
+
+        /// <summary>
+        /// Attaches no native group.
+        /// </summary>
+        public NativeParagraphsGroupHandle()
+        {
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
 
     public class ParagraphsGroupBase : NativeParagraphsGroupHandle

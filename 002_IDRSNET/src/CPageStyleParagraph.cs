@@ -45,6 +45,16 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CPageStyleParagraph* m_pUnmanagedObject;
+
+        public unsafe NativeStyleParagraphHandle(IDRS.CPageStyleParagraph* objUnmanaged)
+        {
+            m_pUnmanagedObject = objUnmanaged;
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
 
     public class CPageStyleParagraph : NativeStyleParagraphHandle

@@ -44,6 +44,16 @@ namespace IDRSNET
         }
 
         internal unsafe IDRS.CPageStyleTableCell* m_pUnmanagedObject;
+
+        public unsafe NativeStyleTableCellHandle(IDRS.CPageStyleTableCell* objUnmanaged)
+        {
+            m_pUnmanagedObject = objUnmanaged;
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
 
     public class CPageStyleTableCell : NativeStyleTableCellHandle

@@ -4,6 +4,21 @@ namespace IDRSNET
 {
     public partial class CPageZoneBarcode : CPageZone
     {
+        /// <summary>
+        /// Creates a native barcode zone, which the base zone owns.
+        /// </summary>
+        public CPageZoneBarcode() : base(IDRS.IDRS_ZONE_TYPE.IDRS_ZONE_TYPE_BARCODE)
+        {
+        }
+
+        /// <summary>
+        /// Drops what this layer holds; the base zone frees the native zone.
+        /// </summary>
+        private void ReleaseNative()
+        {
+            m_xBarcodeResults = null;
+        }
+
         private void Destroy()
         {
             ReleaseNative();

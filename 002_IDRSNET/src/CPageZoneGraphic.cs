@@ -4,6 +4,20 @@ namespace IDRSNET
 {
     public partial class CPageZoneGraphic : CPageZone
     {
+        /// <summary>
+        /// Creates a native graphic zone, which the base zone owns.
+        /// </summary>
+        public CPageZoneGraphic() : base(IDRS.IDRS_ZONE_TYPE.IDRS_ZONE_TYPE_GRAPHIC)
+        {
+        }
+
+        /// <summary>
+        /// This layer holds nothing of its own; the base zone frees the native zone.
+        /// </summary>
+        private void ReleaseNative()
+        {
+        }
+
         private void Destroy()
         {
             ReleaseNative();

@@ -4,6 +4,14 @@ namespace IDRSNET
 {
     public partial class CPageZoneGraphicExternalImage : CPageZoneGraphic
     {
+        /// <summary>
+        /// Drops what this layer holds; the base zone frees the native zone.
+        /// </summary>
+        private void ReleaseNative()
+        {
+            m_objCachedImage = null;
+        }
+
         private void Destroy()
         {
             ReleaseNative();

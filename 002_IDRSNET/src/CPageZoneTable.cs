@@ -5,6 +5,21 @@ namespace IDRSNET
 {
     public partial class CPageZoneTable : CPageZone
     {
+        /// <summary>
+        /// Creates a native table zone, which the base zone owns.
+        /// </summary>
+        public CPageZoneTable() : base(IDRS.IDRS_ZONE_TYPE.IDRS_ZONE_TYPE_TABLE)
+        {
+        }
+
+        /// <summary>
+        /// Drops what this layer holds; the base zone frees the native zone.
+        /// </summary>
+        private void ReleaseNative()
+        {
+            m_xCells = null;
+        }
+
         private void Destroy()
         {
             ReleaseNative();
@@ -21,7 +36,7 @@ namespace IDRSNET
                 int result;
                 try
                 {
-                    result = NativeMethods.GetTableColumnNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject);
+                    result = Module1.GetTableColumnNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -34,7 +49,7 @@ namespace IDRSNET
             {
                 try
                 {
-                    NativeMethods.SetTableColumnNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject, value);
+                    Module1.SetTableColumnNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject, value);
                 }
                 finally
                 {
@@ -54,7 +69,7 @@ namespace IDRSNET
                 int result;
                 try
                 {
-                    result = NativeMethods.GetTableRowNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject);
+                    result = Module1.GetTableRowNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -67,7 +82,7 @@ namespace IDRSNET
             {
                 try
                 {
-                    NativeMethods.SetTableRowNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject, value);
+                    Module1.SetTableRowNumber((IDRS.CPageZoneTable*)base.m_pUnmanagedObject, value);
                 }
                 finally
                 {

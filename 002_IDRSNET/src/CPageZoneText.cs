@@ -4,6 +4,21 @@ namespace IDRSNET
 {
     public partial class CPageZoneText : CPageZone
     {
+        /// <summary>
+        /// Creates a native text zone, which the base zone owns.
+        /// </summary>
+        public CPageZoneText() : base(IDRS.IDRS_ZONE_TYPE.IDRS_ZONE_TYPE_TEXT)
+        {
+        }
+
+        /// <summary>
+        /// Drops what this layer holds; the base zone frees the native zone.
+        /// </summary>
+        private void ReleaseNative()
+        {
+            m_xPageParagraphs = null;
+        }
+
         private void Destroy()
         {
             ReleaseNative();

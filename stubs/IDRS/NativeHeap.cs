@@ -21,6 +21,20 @@ namespace IDRS
         }
 
         /// <summary>
+        /// Copies the string into native memory, ended by a zero; it is freed through Release.
+        /// </summary>
+        public static char* NewString(string str)
+        {
+            char* p = (char*)NativeMemory.AllocZeroed((nuint)(str.Length + 1), sizeof(char));
+            str.AsSpan().CopyTo(new Span<char>(p, str.Length));
+            lock (s_xLive)
+            {
+                s_xLive.Add((nint)p);
+            }
+            return p;
+        }
+
+        /// <summary>
         /// Frees the object that p points at and clears p; a null p is left alone.
         /// </summary>
         public static void Release<T>(ref T* p) where T : unmanaged

@@ -23,7 +23,12 @@ namespace IDRS
     public struct CResize { }
     public struct CRotate { }
     public struct CStopwatch { }
+    public struct CPageTableCell { }
+    public struct CPageParagraph { }
+    public struct CPageParagraphsGroup { }
+    public struct CPageStyleParagraph { }
+    public struct CPageStyleTableCell { }
+    public struct CPageTextLine { }
 
     public enum IDRS_LANGUAGE { }
-    public enum IDRS_ZONE_TYPE { }
 }
