@@ -166,7 +166,7 @@ namespace IDRSNET
 
         private unsafe void ReleaseNative()
         {
-            IDRS.CPageTextElementAlternative.Destroy(ref m_pUnmanagedObject);
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
         }
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for the native engine library that IDRSNET wraps: a text alternative, a solution held as
-// a wide native string with its confidence level.
+// a wide native string that it owns, with its confidence level.
 namespace IDRS
 {
     public unsafe struct CPageTextElementAlternative
@@ -10,21 +10,9 @@ namespace IDRS
         public static CPageTextElementAlternative* Create(string strSolution, byte uiConfidenceLevel)
         {
             CPageTextElementAlternative* p = NativeHeap.New<CPageTextElementAlternative>();
-            p->m_pSolution = NativeHeap.NewString(strSolution);
+            p->m_pSolution = NativeHeap.NewString(strSolution, p);
             p->m_uiConfidenceLevel = uiConfidenceLevel;
             return p;
-        }
-
-        /// <summary>
-        /// Frees the solution and the alternative, and clears p; a null p is left alone.
-        /// </summary>
-        public static void Destroy(ref CPageTextElementAlternative* p)
-        {
-            if (p != null)
-            {
-                NativeHeap.Release(ref p->m_pSolution);
-                NativeHeap.Release(ref p);
-            }
         }
 
         public char* GetSolution()

@@ -1,5 +1,6 @@
 // Stand-in for the native engine library that IDRSNET wraps: its heap. Every native object is a
-// zeroed struct allocated here; the heap keeps the live ones, so a second free is refused.
+// zeroed block allocated here, perhaps owned by another; the heap keeps the live ones, so a second
+// free is refused, and freeing a block frees the blocks that it owns.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -8,34 +9,36 @@ namespace IDRS
 {
     public static unsafe class NativeHeap
     {
-        private static readonly HashSet<nint> s_xLive = new HashSet<nint>();
+        private static readonly Dictionary<nint, nint> s_xOwnerOf = new Dictionary<nint, nint>();
 
-        public static T* New<T>() where T : unmanaged
+        public static T* New<T>(void* pOwner = null) where T : unmanaged
         {
-            T* p = (T*)NativeMemory.AllocZeroed((nuint)sizeof(T));
-            lock (s_xLive)
+            return NewArray<T>(1, pOwner);
+        }
+
+        public static T* NewArray<T>(long lCount, void* pOwner = null) where T : unmanaged
+        {
+            T* p = (T*)NativeMemory.AllocZeroed((nuint)Math.Max(lCount, 1), (nuint)sizeof(T));
+            lock (s_xOwnerOf)
             {
-                s_xLive.Add((nint)p);
+                s_xOwnerOf.Add((nint)p, (nint)pOwner);
             }
             return p;
         }
 
         /// <summary>
-        /// Copies the string into native memory, ended by a zero; it is freed through Release.
+        /// Copies the string into native memory, ended by a zero.
         /// </summary>
-        public static char* NewString(string str)
+        public static char* NewString(string str, void* pOwner = null)
         {
-            char* p = (char*)NativeMemory.AllocZeroed((nuint)(str.Length + 1), sizeof(char));
+            char* p = NewArray<char>(str.Length + 1, pOwner);
             str.AsSpan().CopyTo(new Span<char>(p, str.Length));
-            lock (s_xLive)
-            {
-                s_xLive.Add((nint)p);
-            }
             return p;
         }
 
         /// <summary>
-        /// Frees the object that p points at and clears p; a null p is left alone.
+        /// Frees the object that p points at, with everything it owns, and clears p; a null p is
+        /// left alone.
         /// </summary>
         public static void Release<T>(ref T* p) where T : unmanaged
         {
@@ -43,22 +46,40 @@ namespace IDRS
             {
                 return;
             }
-            lock (s_xLive)
+            var xFreed = new List<nint> { (nint)p };
+            lock (s_xOwnerOf)
             {
-                if (!s_xLive.Remove((nint)p))
+                if (!s_xOwnerOf.Remove((nint)p))
                 {
                     throw new InvalidOperationException("The pointer is not a live native object.");
                 }
+                for (int i = 0; i < xFreed.Count; i++)
+                {
+                    foreach (KeyValuePair<nint, nint> xEntry in s_xOwnerOf)
+                    {
+                        if (xEntry.Value == xFreed[i])
+                        {
+                            xFreed.Add(xEntry.Key);
+                        }
+                    }
+                }
+                foreach (nint pFreed in xFreed)
+                {
+                    s_xOwnerOf.Remove(pFreed);
+                }
             }
-            NativeMemory.Free(p);
+            foreach (nint pFreed in xFreed)
+            {
+                NativeMemory.Free((void*)pFreed);
+            }
             p = null;
         }
 
         public static bool IsLive(void* p)
         {
-            lock (s_xLive)
+            lock (s_xOwnerOf)
             {
-                return s_xLive.Contains((nint)p);
+                return s_xOwnerOf.ContainsKey((nint)p);
             }
         }
     }
