@@ -46,6 +46,19 @@ namespace IDRSNET
         internal unsafe IDRS.CIhqcParameters* m_pUnmanagedObject;
 
         /// <summary>
+        /// Creates the native IHQC parameters, which this wrapper owns.
+        /// </summary>
+        public unsafe CIhqcParameters()
+        {
+            m_pUnmanagedObject = IDRS.NativeHeap.New<IDRS.CIhqcParameters>();
+        }
+
+        private unsafe void ReleaseUnmanagedObject()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
+
+        /// <summary>
         /// Frees this class's native object first. The finally block makes sure the base still
         /// releases its own, even if the first release throws.
         /// </summary>

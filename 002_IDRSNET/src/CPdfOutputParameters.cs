@@ -32,6 +32,10 @@ namespace IDRSNET
         {
             return m_pUnmanagedObject;
         }
+        private unsafe void DisposeSignatureContentHandle()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
     }
     public partial class CSignatureContent : SignatureContentHandle
     {
@@ -40,6 +44,10 @@ namespace IDRSNET
         /// Starts null; no zone list is cached until one is assigned.
         /// </summary>
         internal IPageElementList<CPageZone> m_xZonesManaged;
+        private unsafe void DisposeCSignatureContent()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedCSignatureContent);
+        }
         public CSignatureContent()
         {
             m_xZonesManaged = null;
@@ -86,6 +94,32 @@ namespace IDRSNET
     }
     public partial class CPdfOutputParameters : CIhqcEnabledOutputParameters
     {
+        /// <summary>
+        /// Creates the native PDF parameters; the base holds them as its native parameters.
+        /// </summary>
+        public unsafe CPdfOutputParameters()
+        {
+            m_pUnmanagedObject = (IDRS.CDocumentOutputParameters*)IDRS.NativeHeap.New<IDRS.CPdfOutputParameters>();
+        }
+        public unsafe ePdfType PdfType
+        {
+            get
+            {
+                try
+                {
+                    return (ePdfType)((IDRS.CPdfOutputParameters*)m_pUnmanagedObject)->GetPdfType();
+                }
+                finally
+                {
+                    GC.KeepAlive(this);
+                }
+            }
+            set
+            {
+                ((IDRS.CPdfOutputParameters*)m_pUnmanagedObject)->SetPdfType((int)value);
+                GC.KeepAlive(this);
+            }
+        }
         public override CIhqcParameters IhqcParameters
         {
             get
@@ -108,6 +142,15 @@ namespace IDRSNET
             // Convenience overload that passes 0 as the second argument.
             AddSignatureOptions(argSignatureOptions, 0u);
         }
+        /// <summary>
+        /// The native parameters keep the options' native object with the number.
+        /// </summary>
+        public unsafe void AddSignatureOptions(CSignatureOptions argSignatureOptions, uint uiNumber)
+        {
+            ((IDRS.CPdfOutputParameters*)m_pUnmanagedObject)->AddSignatureOptions(argSignatureOptions.m_pUnmanagedSignatureOptions, uiNumber);
+            GC.KeepAlive(this);
+            GC.KeepAlive(argSignatureOptions);
+        }
         public unsafe bool UseLinearization
         {
             [return: MarshalAs(UnmanagedType.U1)]
@@ -117,7 +160,7 @@ namespace IDRSNET
                 try
                 {
                     // The native flag is an integer; only exactly 1 reads as true.
-                    useLinearization = NativeModule.GetUseLinearization((IDRS.CPdfOutputParameters*)m_pUnmanagedObject) == 1;
+                    useLinearization = Module1.GetUseLinearization((IDRS.CPdfOutputParameters*)m_pUnmanagedObject) == 1;
                 }
                 finally
                 {
@@ -130,7 +173,7 @@ namespace IDRSNET
             {
                 // Encodes the bool as 1 or 0 for the native setter, and KeepAlive keeps the
                 // wrapper alive across the call.
-                NativeModule.SetUseLinearization((IDRS.CPdfOutputParameters*)m_pUnmanagedObject, value ? 1 : 0);
+                Module1.SetUseLinearization((IDRS.CPdfOutputParameters*)m_pUnmanagedObject, value ? 1 : 0);
                 GC.KeepAlive(this);
             }
         }
@@ -143,7 +186,7 @@ namespace IDRSNET
                 {
                     // Casts the native integer straight to the managed enum, so the numeric values
                     // of both enums must stay in step.
-                    writingMode = (ePdfWritingMode)NativeModule.GetWritingMode((IDRS.CPdfOutputParameters*)m_pUnmanagedObject);
+                    writingMode = (ePdfWritingMode)Module1.GetWritingMode((IDRS.CPdfOutputParameters*)m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -153,7 +196,7 @@ namespace IDRSNET
             }
             set
             {
-                NativeModule.SetWritingMode((IDRS.CPdfOutputParameters*)m_pUnmanagedObject, (IDRS.CPdfOutputParameters.ePdfWritingMode)value);
+                Module1.SetWritingMode((IDRS.CPdfOutputParameters*)m_pUnmanagedObject, (IDRS.CPdfOutputParameters.ePdfWritingMode)value);
                 GC.KeepAlive(this);
             }
         }

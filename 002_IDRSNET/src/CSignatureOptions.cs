@@ -10,6 +10,19 @@ namespace IDRSNET
 	{
 		internal unsafe IDRS.CSignatureOptions * m_pUnmanagedSignatureOptions;
 
+		/// <summary>
+		/// Creates the native signature options, which this wrapper owns.
+		/// </summary>
+		public unsafe CSignatureOptions()
+		{
+			m_pUnmanagedSignatureOptions = IDRS.NativeHeap.New<IDRS.CSignatureOptions>();
+		}
+
+		private unsafe void FreeUnmanaged()
+		{
+			IDRS.NativeHeap.Release(ref m_pUnmanagedSignatureOptions);
+		}
+
 		#pragma warning disable 414
 		private void Destroy()
 		{

@@ -16,4 +16,12 @@ internal partial class Module1
 	internal static unsafe byte GetAlternativeConfidenceLevel(IDRS.CPageTextElementAlternative* pAlternative) => pAlternative->GetConfidenceLevel();
 
 	internal static unsafe void SetAlternativeConfidenceLevel(IDRS.CPageTextElementAlternative* pAlternative, byte uiValue) => pAlternative->SetConfidenceLevel(uiValue);
+
+	internal static unsafe int GetUseLinearization(IDRS.CPdfOutputParameters* pParameters) => pParameters->GetUseLinearization();
+
+	internal static unsafe void SetUseLinearization(IDRS.CPdfOutputParameters* pParameters, int iValue) => pParameters->SetUseLinearization(iValue);
+
+	internal static unsafe IDRS.CPdfOutputParameters.ePdfWritingMode GetWritingMode(IDRS.CPdfOutputParameters* pParameters) => pParameters->GetWritingMode();
+
+	internal static unsafe void SetWritingMode(IDRS.CPdfOutputParameters* pParameters, IDRS.CPdfOutputParameters.ePdfWritingMode eValue) => pParameters->SetWritingMode(eValue);
 }

@@ -9,6 +9,11 @@ namespace IDRSNET
     {
         internal unsafe IDRS.CDocumentOutputParameters* m_pUnmanagedObject;
 
+        private unsafe void ReleaseUnmanagedObject()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
+
         /// <summary>
         /// Both branches release the native object, so finalization and explicit disposal free it
         /// the same way.
@@ -69,6 +74,11 @@ namespace IDRSNET
         /// stay reachable as long as native code may call it.
         /// </summary>
         internal unsafe void* pDocumentSplitCallbackDelegate;
+
+        private unsafe void ReleaseUnmanagedObject()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedDocumentSplitParameters);
+        }
 
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -141,6 +151,14 @@ namespace IDRSNET
         /// the native object.
         /// </summary>
         private unsafe COutputProgressHelper* m_pProgressHelper;
+
+        private unsafe void ReleaseUnmanagedObject()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+            IDRS.NativeHeap.Release(ref m_pFontDataProviderHelper);
+            IDRS.NativeHeap.Release(ref m_pobjImagePluginHelper);
+            IDRS.NativeHeap.Release(ref m_pProgressHelper);
+        }
 
     }
 

@@ -7,6 +7,13 @@ namespace IDRSNET
 {
     public class CImageOptionsTiff : CImageOptions
     {
+        /// <summary>
+        /// Creates the native TIFF options, which the base owns.
+        /// </summary>
+        public unsafe CImageOptionsTiff() : base((IDRS.CImageOptions*)IDRS.NativeHeap.New<IDRS.CImageOptionsTiff>())
+        {
+        }
+
         public enum TiffCompression
         {
             CCITT4,
@@ -96,6 +103,13 @@ namespace IDRSNET
 
     public class CImageOptionsPdf : CImageOptions
     {
+        /// <summary>
+        /// Creates the native PDF options, which the base owns.
+        /// </summary>
+        public unsafe CImageOptionsPdf() : base((IDRS.CImageOptions*)IDRS.NativeHeap.New<IDRS.CImageOptionsPdf>())
+        {
+        }
+
         public unsafe bool AppendToExistingFile
         {
             [return: MarshalAs(UnmanagedType.U1)]
@@ -153,6 +167,13 @@ namespace IDRSNET
 
     public class CImageOptionsCustom : CImageOptions
     {
+        /// <summary>
+        /// Creates the native custom options, which the base owns.
+        /// </summary>
+        public unsafe CImageOptionsCustom() : base((IDRS.CImageOptions*)IDRS.NativeHeap.New<IDRS.CImageOptionsCustom>())
+        {
+        }
+
         public unsafe uint CustomData
         {
             get

@@ -29,6 +29,15 @@ namespace IDRS
     public struct CPageStyleParagraph { }
     public struct CPageStyleTableCell { }
     public struct CPageTextLine { }
+    public struct CIhqcParameters { }
+    public struct CEncryptionOptions { }
+    public struct CSignatureOptions { }
+    public struct CSignatureContent { }
+    public struct CDocumentSplitParameters { }
+    public struct CDocumentOutput { }
+    public struct CFontDataProviderCallbackHelper { }
+    public struct CImagePluginHelper { }
+    public struct COutputProgressHelper { }
 
     public enum IDRS_LANGUAGE { }
 }

@@ -3,6 +3,34 @@ namespace IDRSNET
     public partial class CXpsOutputParameters : CIhqcEnabledOutputParameters
     {
         /// <summary>
+        /// Creates the native XPS parameters; the base holds them as its native parameters.
+        /// </summary>
+        public unsafe CXpsOutputParameters()
+        {
+            m_pUnmanagedObject = (IDRS.CDocumentOutputParameters*)IDRS.NativeHeap.New<IDRS.CXpsOutputParameters>();
+        }
+
+        public unsafe eXpsType XpsType
+        {
+            get
+            {
+                try
+                {
+                    return (eXpsType)((IDRS.CXpsOutputParameters*)m_pUnmanagedObject)->GetXpsType();
+                }
+                finally
+                {
+                    System.GC.KeepAlive(this);
+                }
+            }
+            set
+            {
+                ((IDRS.CXpsOutputParameters*)m_pUnmanagedObject)->SetXpsType((int)value);
+                System.GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
         /// XPS 출력 종류
         /// </summary>
         public enum eXpsType
