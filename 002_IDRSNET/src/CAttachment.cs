@@ -79,6 +79,34 @@ namespace IDRSNET
 
         private unsafe IDRS.CStream* m_pNativeStream;
 
+        /// <summary>
+        /// Creates the native attachment over a file: it reads the file at once when bCopyContent
+        /// is set, and otherwise keeps the path.
+        /// </summary>
+        private unsafe void Initialize(string strAttachFileName, AttachmentType evAttachmentType, string strFilePath, bool bCopyContent)
+        {
+            m_pUnmanaged = IDRS.CAttachment.Create(strAttachFileName, (int)evAttachmentType);
+            m_pUnmanaged->SetContentFromFile(strFilePath, bCopyContent);
+        }
+
+        /// <summary>
+        /// Copies what the stream gives from its position into a native stream, which the native
+        /// attachment copies (bCopyContent) or refers to.
+        /// </summary>
+        private unsafe void Initialize(string strAttachFileName, AttachmentType evAttachmentType, Stream argStream, bool bCopyContent)
+        {
+            m_pNativeStream = IDRS.CStream.Create();
+            argStream.CopyTo(new CSystemStreamHelper(m_pNativeStream));
+            m_pUnmanaged = IDRS.CAttachment.Create(strAttachFileName, (int)evAttachmentType);
+            m_pUnmanaged->SetContentFromStream(m_pNativeStream, bCopyContent);
+        }
+
+        private unsafe void iud()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanaged);
+            IDRS.NativeHeap.Release(ref m_pNativeStream);
+        }
+
         public unsafe CAttachment(string strAttachFileName, AttachmentType evAttachmentType, Stream argStream, [MarshalAs(UnmanagedType.U1)] bool bCopyContent)
         {
             // Cleared before Initialize, so the field stays null unless Initialize assigns it.

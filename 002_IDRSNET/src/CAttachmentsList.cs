@@ -11,6 +11,29 @@ namespace IDRSNET
 
         internal unsafe IDRS.CAttachmentsList* m_pUnmanagedObject;
 
+        /// <summary>
+        /// Creates an empty native list, which this wrapper owns.
+        /// </summary>
+        public unsafe CAttachmentsList()
+        {
+            m_pUnmanagedObject = IDRS.NativeHeap.New<IDRS.CAttachmentsList>();
+        }
+
+        /// <summary>
+        /// The native list takes the attachment's native object.
+        /// </summary>
+        public unsafe void Add(CAttachment argAttachment)
+        {
+            m_pUnmanagedObject->Add(argAttachment.m_pUnmanaged);
+            GC.KeepAlive(this);
+            GC.KeepAlive(argAttachment);
+        }
+
+        private unsafe void ium()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
+
         public uint Count
         {
             get

@@ -8,6 +8,22 @@ namespace IDRSNET
 {
     public class CPdfCustomMetadataPropertyList : CPdfCustomMetadataResource
     {
+        /// <summary>
+        /// Creates an empty native property list; the base owns it.
+        /// </summary>
+        public unsafe CPdfCustomMetadataPropertyList()
+        {
+            m_pUnmanagedObject = (IDRS.CPdfCustomMetadataResource*)IDRS.CPdfCustomMetadataPropertyList.Create();
+        }
+        /// <summary>
+        /// The native list takes the property's native object.
+        /// </summary>
+        public unsafe void Add(CPdfCustomMetadataProperty argProperty)
+        {
+            ((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject)->Add(argProperty.m_pUnmanaged);
+            GC.KeepAlive(this);
+            GC.KeepAlive(argProperty);
+        }
         public unsafe uint Count
         {
             get
@@ -17,7 +33,7 @@ namespace IDRSNET
                 {
                     // The cast relies on this instance wrapping a native property list, which the
                     // derived class guarantees.
-                    num = NativeModule.GetPropertyListCount((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject);
+                    num = Module1.GetPropertyListCount((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -35,7 +51,7 @@ namespace IDRSNET
         {
             try
             {
-                NativeModule.RemovePropertyAt((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject, uiIndex);
+                Module1.RemovePropertyAt((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject, uiIndex);
             }
             finally
             {
@@ -46,7 +62,7 @@ namespace IDRSNET
         {
             try
             {
-                NativeModule.RemoveAllProperties((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject);
+                Module1.RemoveAllProperties((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject);
             }
             finally
             {
@@ -57,6 +73,17 @@ namespace IDRSNET
     public partial class CPdfCustomMetadataProperty : IDisposable
     {
         internal unsafe IDRS.CPdfCustomMetadataProperty* m_pUnmanaged;
+        /// <summary>
+        /// Creates the native property with its name and value, which this wrapper owns.
+        /// </summary>
+        public unsafe CPdfCustomMetadataProperty(string strName, string strValue)
+        {
+            m_pUnmanaged = IDRS.CPdfCustomMetadataProperty.Create(strName, strValue);
+        }
+        private unsafe void DisposeCPdfCustomMetadataProperty()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanaged);
+        }
         private void DisposeUnmanagedResources()
         {
             DisposeCPdfCustomMetadataProperty();

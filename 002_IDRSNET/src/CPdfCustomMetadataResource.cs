@@ -16,11 +16,15 @@ namespace IDRSNET
         {
             DisposeCPdfCustomMetadataResource();
         }
+        private unsafe void DisposeCPdfCustomMetadataResource()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+        }
         public unsafe ePdfCustomMetadataResourceType MetadataResourceType
         {
             get
             {
-                IDRS.CPdfCustomMetadataResource.ePdfCustomMetadataResourceType resourceType = NativeModule.GetMetadataResourceType(m_pUnmanagedObject);
+                IDRS.CPdfCustomMetadataResource.ePdfCustomMetadataResourceType resourceType = Module1.GetMetadataResourceType(m_pUnmanagedObject);
                 // Maps the native resource type onto the managed enum; any native value other than
                 // Container or PropertyList throws rather than being cast blindly.
                 if (resourceType != IDRS.CPdfCustomMetadataResource.ePdfCustomMetadataResourceType.Container)
@@ -66,6 +70,13 @@ namespace IDRSNET
     }
     public class CPdfCustomMetadataContainer : CPdfCustomMetadataResource
     {
+        /// <summary>
+        /// Creates the native container with its name; the base owns it.
+        /// </summary>
+        public unsafe CPdfCustomMetadataContainer(string strContainerName)
+        {
+            m_pUnmanagedObject = (IDRS.CPdfCustomMetadataResource*)IDRS.CPdfCustomMetadataContainer.Create(strContainerName);
+        }
         public unsafe string ContainerName
         {
             get
@@ -73,7 +84,7 @@ namespace IDRSNET
                 string @string;
                 try
                 {
-                    @string = ConversionUtils.ConvertIdrsCstrToString(NativeModule.GetContainerName((IDRS.CPdfCustomMetadataContainer*)m_pUnmanagedObject));
+                    @string = ConversionUtils.ConvertIdrsCstrToString(Module1.GetContainerName((IDRS.CPdfCustomMetadataContainer*)m_pUnmanagedObject));
                 }
                 finally
                 {

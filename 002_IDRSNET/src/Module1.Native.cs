@@ -24,4 +24,20 @@ internal partial class Module1
 	internal static unsafe IDRS.CPdfOutputParameters.ePdfWritingMode GetWritingMode(IDRS.CPdfOutputParameters* pParameters) => pParameters->GetWritingMode();
 
 	internal static unsafe void SetWritingMode(IDRS.CPdfOutputParameters* pParameters, IDRS.CPdfOutputParameters.ePdfWritingMode eValue) => pParameters->SetWritingMode(eValue);
+
+	internal static unsafe uint gce(IDRS.CAttachmentsList* pList) => pList->GetCount();
+
+	internal static unsafe void gcg(IDRS.CAttachmentsList* pList, uint uiIndex) => pList->RemoveAt(uiIndex);
+
+	internal static unsafe void gch(IDRS.CAttachmentsList* pList) => pList->RemoveAll();
+
+	internal static unsafe IDRS.CPdfCustomMetadataResource.ePdfCustomMetadataResourceType GetMetadataResourceType(IDRS.CPdfCustomMetadataResource* pResource) => pResource->GetResourceType();
+
+	internal static unsafe sbyte* GetContainerName(IDRS.CPdfCustomMetadataContainer* pContainer) => pContainer->GetName();
+
+	internal static unsafe uint GetPropertyListCount(IDRS.CPdfCustomMetadataPropertyList* pList) => pList->GetCount();
+
+	internal static unsafe void RemovePropertyAt(IDRS.CPdfCustomMetadataPropertyList* pList, uint uiIndex) => pList->RemoveAt(uiIndex);
+
+	internal static unsafe void RemoveAllProperties(IDRS.CPdfCustomMetadataPropertyList* pList) => pList->RemoveAll();
 }

@@ -1,7 +1,9 @@
 // Stand-in for the native engine library that IDRSNET wraps: a native stream, a growable native
-// byte buffer with a position. Bytes past the size are kept zero, so growing shows zeros.
+// byte buffer with a position, which owns its buffer. Bytes past the size are kept zero, so growing
+// shows zeros.
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace IDRS
@@ -67,8 +69,10 @@ namespace IDRS
                 return;
             }
             long lNewCapacity = Math.Max(lCapacity, m_lCapacity * 2);
-            m_pData = (byte*)NativeMemory.Realloc(m_pData, (nuint)lNewCapacity);
-            NativeMemory.Clear(m_pData + m_lCapacity, (nuint)(lNewCapacity - m_lCapacity));
+            byte* pData = NativeHeap.NewArray<byte>(lNewCapacity, Unsafe.AsPointer(ref this));
+            Buffer.MemoryCopy(m_pData, pData, lNewCapacity, m_lSize);
+            NativeHeap.Release(ref m_pData);
+            m_pData = pData;
             m_lCapacity = lNewCapacity;
         }
     }

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace IDRS
 {
@@ -33,6 +34,17 @@ namespace IDRS
         {
             char* p = NewArray<char>(str.Length + 1, pOwner);
             str.AsSpan().CopyTo(new Span<char>(p, str.Length));
+            return p;
+        }
+
+        /// <summary>
+        /// Copies the string into native memory as UTF-8, ended by a zero.
+        /// </summary>
+        public static sbyte* NewNarrowString(string str, void* pOwner = null)
+        {
+            byte[] xBytes = Encoding.UTF8.GetBytes(str);
+            sbyte* p = NewArray<sbyte>(xBytes.Length + 1, pOwner);
+            Marshal.Copy(xBytes, 0, (nint)p, xBytes.Length);
             return p;
         }
 
