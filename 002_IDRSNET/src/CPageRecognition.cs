@@ -40,6 +40,83 @@ namespace IDRSNET
 
         private unsafe CProgressHelper* m_pProgressHelper;
 
+        /// <summary>
+        /// Creates the native recognizer, which this wrapper owns.
+        /// </summary>
+        public unsafe CPageRecognition()
+        {
+            m_pUnmanagedObject = IDRS.NativeHeap.New<IDRS.CPageRecognition>();
+        }
+
+        private unsafe void ReleaseNative()
+        {
+            IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
+            IDRS.NativeHeap.Release(ref m_pobjAdvancedDecisionHelper);
+            CProgressHelper.Free(ref m_pProgressHelper);
+        }
+
+        /// <summary>
+        /// Runs layout analysis on the page and gives the number of zones found; the progress, if
+        /// any, is reached through a native helper that lives for the call.
+        /// </summary>
+        public unsafe uint AnalyzeLayout(CPage argPage, RecognitionEngines Engine, CProgress argProgress)
+        {
+            try
+            {
+                m_pProgressHelper = CProgressHelper.Create(argProgress);
+                return m_pUnmanagedObject->AnalyzeLayout(argPage.m_pUnmanagedObject, (IDRS.IDRS_RECOGNITION_ENGINE)Engine, (IDRS.CProgress*)m_pProgressHelper);
+            }
+            finally
+            {
+                CProgressHelper.Free(ref m_pProgressHelper);
+                GC.KeepAlive(argPage);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// The engine detects no language or angle, so the results keep their defaults.
+        /// </summary>
+        public CTextDetectionResults AnalyzeLayoutEx(CPage argPage, RecognitionEngines Engine, CProgress argProgress)
+        {
+            AnalyzeLayout(argPage, Engine, argProgress);
+            return new CTextDetectionResults();
+        }
+
+        /// <summary>
+        /// Recognizes iZoneCount of the page's zones from iFirstZone; 0 zones means every zone.
+        /// </summary>
+        public unsafe void RecognizeZones(CPage argPage, int iFirstZone, int iZoneCount, [MarshalAs(UnmanagedType.U1)] bool bReadTextFormat)
+        {
+            m_pUnmanagedObject->RecognizeZones(argPage.m_pUnmanagedObject, iFirstZone, iZoneCount, bReadTextFormat, null);
+            GC.KeepAlive(argPage);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Analyses the layout, then recognizes the zones found, and gives their number.
+        /// </summary>
+        public unsafe uint RecognizePage(CPage argPage, RecognitionEngines Engine, CProgress argProgress, [MarshalAs(UnmanagedType.U1)] bool bReadTextFormat)
+        {
+            try
+            {
+                m_pProgressHelper = CProgressHelper.Create(argProgress);
+                return m_pUnmanagedObject->RecognizePage(argPage.m_pUnmanagedObject, (IDRS.IDRS_RECOGNITION_ENGINE)Engine, bReadTextFormat, (IDRS.CProgress*)m_pProgressHelper);
+            }
+            finally
+            {
+                CProgressHelper.Free(ref m_pProgressHelper);
+                GC.KeepAlive(argPage);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public CTextDetectionResults RecognizePageEx(CPage argPage, RecognitionEngines Engine, CProgress argProgress, [MarshalAs(UnmanagedType.U1)] bool bReadTextFormat)
+        {
+            RecognizePage(argPage, Engine, argProgress, bReadTextFormat);
+            return new CTextDetectionResults();
+        }
+
         public class CTextDetectionResults
         {
             public CTextDetectionResults()

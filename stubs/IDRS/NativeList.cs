@@ -18,6 +18,11 @@ namespace IDRS
             return m_pItems[iIndex];
         }
 
+        public void SetAt(int iIndex, T item)
+        {
+            m_pItems[iIndex] = item;
+        }
+
         public void Add(T item, void* pOwner)
         {
             if (m_iCount == m_iCapacity)
