@@ -69,10 +69,7 @@ namespace IDRS
                 return;
             }
             long lNewCapacity = Math.Max(lCapacity, m_lCapacity * 2);
-            byte* pData = NativeHeap.NewArray<byte>(lNewCapacity, Unsafe.AsPointer(ref this));
-            Buffer.MemoryCopy(m_pData, pData, lNewCapacity, m_lSize);
-            NativeHeap.Release(ref m_pData);
-            m_pData = pData;
+            NativeHeap.Grow(ref m_pData, m_lSize, lNewCapacity, Unsafe.AsPointer(ref this));
             m_lCapacity = lNewCapacity;
         }
     }

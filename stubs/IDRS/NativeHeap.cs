@@ -28,6 +28,18 @@ namespace IDRS
         }
 
         /// <summary>
+        /// Moves the first lUsed items of p into a new zeroed block of lCount items, owned by
+        /// pOwner, and frees the old block.
+        /// </summary>
+        public static void Grow<T>(ref T* p, long lUsed, long lCount, void* pOwner) where T : unmanaged
+        {
+            T* pNew = NewArray<T>(lCount, pOwner);
+            Buffer.MemoryCopy(p, pNew, lCount * sizeof(T), lUsed * sizeof(T));
+            Release(ref p);
+            p = pNew;
+        }
+
+        /// <summary>
         /// Copies the string into native memory, ended by a zero.
         /// </summary>
         public static char* NewString(string str, void* pOwner = null)

@@ -28,10 +28,7 @@ namespace IDRS
             if (m_iCount == m_iCapacity)
             {
                 m_iCapacity = System.Math.Max(4, m_iCapacity * 2);
-                T* pItems = NativeHeap.NewArray<T>(m_iCapacity, pOwner);
-                System.Buffer.MemoryCopy(m_pItems, pItems, (long)m_iCapacity * sizeof(T), (long)m_iCount * sizeof(T));
-                NativeHeap.Release(ref m_pItems);
-                m_pItems = pItems;
+                NativeHeap.Grow(ref m_pItems, m_iCount, m_iCapacity, pOwner);
             }
             m_pItems[m_iCount++] = item;
         }
