@@ -3,6 +3,7 @@
 // stream that it refers to. A list of attachments refers to attachments that it does not own.
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 
 namespace IDRS
 {
@@ -34,7 +35,7 @@ namespace IDRS
             }
             else
             {
-                m_pFilePath = NativeHeap.NewString(strFilePath, AsPointer());
+                m_pFilePath = NativeHeap.NewString(strFilePath, Unsafe.AsPointer(ref this));
             }
         }
 
@@ -79,14 +80,9 @@ namespace IDRS
 
         private void CopyContent(byte[] xContent)
         {
-            m_pContent = NativeHeap.NewArray<byte>(xContent.Length, AsPointer());
+            m_pContent = NativeHeap.NewArray<byte>(xContent.Length, Unsafe.AsPointer(ref this));
             xContent.CopyTo(new Span<byte>(m_pContent, xContent.Length));
             m_lContentSize = xContent.Length;
-        }
-
-        private CAttachment* AsPointer()
-        {
-            return (CAttachment*)System.Runtime.CompilerServices.Unsafe.AsPointer(ref this);
         }
     }
 
@@ -96,7 +92,7 @@ namespace IDRS
 
         public void Add(CAttachment* pAttachment)
         {
-            m_xAttachments.Add((nint)pAttachment, System.Runtime.CompilerServices.Unsafe.AsPointer(ref this));
+            m_xAttachments.Add((nint)pAttachment, Unsafe.AsPointer(ref this));
         }
 
         public uint GetCount()
