@@ -56,6 +56,7 @@ namespace IDRSNET.Tests
                 Assert.Equal(eType, p->m_eZoneType);
                 zone.Dispose();
                 Assert.False(NativeHeap.IsLive(p));
+                Assert.True(zone.GetUnmanagedObject() == null);
                 zone.Dispose();
             }
             Assert.Null(text.m_xPageParagraphs);

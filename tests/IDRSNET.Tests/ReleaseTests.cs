@@ -7,19 +7,6 @@ namespace IDRSNET.Tests
     public unsafe class ReleaseTests
     {
         [Fact]
-        public void ZoneMadeOfAType_FreesItsNativeZoneOnce()
-        {
-            var zone = new IDRSNET.CPageZone(default(IDRS_ZONE_TYPE));
-            IDRS.CPageZone* p = zone.GetUnmanagedObject();
-            Assert.True(NativeHeap.IsLive(p));
-
-            zone.Dispose();
-            Assert.False(NativeHeap.IsLive(p));
-            Assert.True(zone.GetUnmanagedObject() == null);
-            zone.Dispose();
-        }
-
-        [Fact]
         public void ColumnMadeOnANativeObject_FreesIt()
         {
             IDRS.CPageColumn* p = NativeHeap.New<IDRS.CPageColumn>();
