@@ -65,11 +65,13 @@ namespace IDRSNET
 
 		public virtual void Reset()
 		{
+			// Only the index is rewound, so Current keeps the last element until MoveNext runs again.
 			m_iCurrentIndex = -1;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
+			// There is nothing to release here, and the accessor is left to its owner.
 		}
 
 		public void Dispose()
