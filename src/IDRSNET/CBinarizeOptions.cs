@@ -21,9 +21,9 @@ namespace IDRSNET
         /// <summary>
         /// Both paths release the same native options object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Destroy();
                 return;

@@ -18,9 +18,9 @@ namespace IDRSNET
         /// <summary>
         /// Releases the native dither-removal object identically on both paths.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeCDitherRemoval();
             }

@@ -27,9 +27,9 @@ namespace IDRSNET
             return m_pUnmanagedObject;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Destroy();
                 return;
@@ -87,9 +87,9 @@ namespace IDRSNET
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
                 return;
@@ -104,9 +104,9 @@ namespace IDRSNET
         /// <summary>
         /// Forwards only; the native cell is released by NativeTableCellHandle.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
                 return;
@@ -133,9 +133,9 @@ namespace IDRSNET
             ReleaseNative();
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Destroy();
                 return;
@@ -186,9 +186,9 @@ namespace IDRSNET
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
                 return;
@@ -273,9 +273,9 @@ namespace IDRSNET
         /// Releases this layer before the base; finally makes sure the base still runs after an
         /// exception.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

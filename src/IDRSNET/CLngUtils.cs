@@ -26,9 +26,9 @@ namespace IDRSNET
         /// <summary>
         /// Disposal frees the native language utilities the same way on both paths.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeCLngUtils();
             }

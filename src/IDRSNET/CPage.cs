@@ -31,7 +31,7 @@ namespace IDRSNET
             Dispose(false);
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             ReleaseNative();
         }

@@ -219,9 +219,9 @@ namespace IDRSNET
         /// Both branches release the same native state; the true branch goes through Destroy so
         /// that disposing and finalising stay separate paths.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Destroy();
                 return;

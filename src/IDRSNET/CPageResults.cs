@@ -28,9 +28,9 @@ namespace IDRSNET
         /// <summary>
         /// Either path releases the same native result object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Destroy();
                 return;

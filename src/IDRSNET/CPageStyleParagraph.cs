@@ -27,9 +27,9 @@ namespace IDRSNET
             return m_pUnmanagedObject;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Destroy();
                 return;
@@ -66,9 +66,9 @@ namespace IDRSNET
         /// <summary>
         /// Adds no state of its own and only forwards to the handle, which owns the native release.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
                 return;

@@ -24,9 +24,9 @@ namespace IDRSNET
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
                 return;
@@ -41,9 +41,9 @@ namespace IDRSNET
         /// <summary>
         /// Forwards only; the native release belongs to NativeElementBase.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
                 return;

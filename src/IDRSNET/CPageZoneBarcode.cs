@@ -28,9 +28,9 @@ namespace IDRSNET
         /// The base is disposed in finally, so the base zone still releases its state even when
         /// releasing this layer throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -27,9 +27,9 @@ namespace IDRSNET
         /// Releases this layer first and then the base zone; finally makes sure the base step
         /// always runs.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -21,9 +21,9 @@ namespace IDRSNET
         /// Releases this layer before the graphic base; the finally block keeps that chain going
         /// after an exception.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -95,9 +95,9 @@ namespace IDRSNET
         /// The table layer is released before the base zone, and finally makes sure the base is
         /// released even if this step throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -28,9 +28,9 @@ namespace IDRSNET
         /// The base is disposed in finally, so a failure while releasing this layer still lets the
         /// base zone release its own native state.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -92,9 +92,9 @@ namespace IDRSNET
         /// Both paths release the native property identically, whether called from Dispose or a
         /// finalizer.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeCPdfCustomMetadataProperty();
             }

@@ -45,9 +45,9 @@ namespace IDRSNET
         /// Both branches release the native object the same way, so disposing and finalizing free
         /// identical resources.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeCPdfCustomMetadataResource();
             }

@@ -12,9 +12,9 @@ namespace IDRSNET
         {
             DisposeSignatureContentHandle();
         }
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeSignatureContentHandle();
             }
@@ -60,9 +60,9 @@ namespace IDRSNET
         /// The derived release runs first and the finally guarantees the base handle is still
         /// released if it throws, passing on the same disposing flag.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -78,9 +78,9 @@ namespace IDRSNET
         /// <summary>
         /// Releases the native perspective object identically from Dispose and from a finalizer.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeCPerspective();
             }

@@ -19,9 +19,9 @@ namespace IDRSNET
         /// <summary>
         /// Both paths free the native pointers; queueFreePointers uses the same routine.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 freeUnmanagedPointers();
             }
