@@ -25,11 +25,11 @@ internal partial class Module1
 
 	internal static unsafe void SetWritingMode(IDRS.CPdfOutputParameters* pParameters, IDRS.CPdfOutputParameters.ePdfWritingMode eValue) => pParameters->SetWritingMode(eValue);
 
-	internal static unsafe uint gce(IDRS.CAttachmentsList* pList) => pList->GetCount();
+	internal static unsafe uint GetAttachmentCount(IDRS.CAttachmentsList* pList) => pList->GetCount();
 
-	internal static unsafe void gcg(IDRS.CAttachmentsList* pList, uint uiIndex) => pList->RemoveAt(uiIndex);
+	internal static unsafe void RemoveAttachmentAt(IDRS.CAttachmentsList* pList, uint uiIndex) => pList->RemoveAt(uiIndex);
 
-	internal static unsafe void gch(IDRS.CAttachmentsList* pList) => pList->RemoveAll();
+	internal static unsafe void RemoveAllAttachments(IDRS.CAttachmentsList* pList) => pList->RemoveAll();
 
 	internal static unsafe IDRS.CPdfCustomMetadataResource.ePdfCustomMetadataResourceType GetMetadataResourceType(IDRS.CPdfCustomMetadataResource* pResource) => pResource->GetResourceType();
 

@@ -56,11 +56,11 @@ namespace IDRSNET
         {
             if (disposing)
             {
-                this.iud();
+                this.ReleaseUnmanagedObject();
             }
             else
             {
-                this.iud();
+                this.ReleaseUnmanagedObject();
             }
         }
 
@@ -74,7 +74,7 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            this.iud();
+            this.ReleaseUnmanagedObject();
         }
 
         private unsafe IDRS.CStream* m_pNativeStream;
@@ -101,7 +101,7 @@ namespace IDRSNET
             m_pUnmanaged->SetContentFromStream(m_pNativeStream, bCopyContent);
         }
 
-        private unsafe void iud()
+        private unsafe void ReleaseUnmanagedObject()
         {
             IDRS.NativeHeap.Release(ref m_pUnmanaged);
             IDRS.NativeHeap.Release(ref m_pNativeStream);

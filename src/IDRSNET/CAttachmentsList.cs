@@ -29,7 +29,7 @@ namespace IDRSNET
             GC.KeepAlive(argAttachment);
         }
 
-        private unsafe void ium()
+        private unsafe void ReleaseUnmanagedObject()
         {
             IDRS.NativeHeap.Release(ref m_pUnmanagedObject);
         }
@@ -41,7 +41,7 @@ namespace IDRSNET
                 uint result;
                 try
                 {
-                    result = Module1.gce(this.m_pUnmanagedObject);
+                    result = Module1.GetAttachmentCount(this.m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -60,11 +60,11 @@ namespace IDRSNET
         {
             if (disposing)
             {
-                this.ium();
+                this.ReleaseUnmanagedObject();
             }
             else
             {
-                this.ium();
+                this.ReleaseUnmanagedObject();
             }
         }
 
@@ -76,7 +76,7 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            this.ium();
+            this.ReleaseUnmanagedObject();
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace IDRSNET
         {
             try
             {
-                Module1.gcg(this.m_pUnmanagedObject, uiIndex);
+                Module1.RemoveAttachmentAt(this.m_pUnmanagedObject, uiIndex);
             }
             finally
             {
@@ -98,7 +98,7 @@ namespace IDRSNET
         {
             try
             {
-                Module1.gch(this.m_pUnmanagedObject);
+                Module1.RemoveAllAttachments(this.m_pUnmanagedObject);
             }
             finally
             {
