@@ -343,7 +343,7 @@ namespace IDRSNET
         {
         }
 
-        public PageZoneWithData(IDRS.IDRS_ZONE_TYPE arg1) : base(arg1)
+        public PageZoneWithData(IDRS.IDRS_ZONE_TYPE eZoneType) : base(eZoneType)
         {
         }
 
@@ -744,7 +744,7 @@ namespace IDRSNET
         {
         }
 
-        public PageGraphicShapeWithData(IDRS.CPageGraphicShape.GraphicShapeType arg1) : base(arg1)
+        public PageGraphicShapeWithData(IDRS.CPageGraphicShape.GraphicShapeType eShapeType) : base(eShapeType)
         {
         }
 

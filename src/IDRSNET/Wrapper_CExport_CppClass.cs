@@ -92,9 +92,9 @@ namespace IDRSNET
         /// <summary>
         /// Creates a native zone of the given type, which this wrapper then owns.
         /// </summary>
-        public unsafe PageZoneBase(IDRS.IDRS_ZONE_TYPE arg1)
+        public unsafe PageZoneBase(IDRS.IDRS_ZONE_TYPE eZoneType)
         {
-            m_pUnmanagedObject = IDRS.CPageZone.Create(arg1);
+            m_pUnmanagedObject = IDRS.CPageZone.Create(eZoneType);
         }
 
         private unsafe void ReleaseUnmanagedObject()
@@ -106,7 +106,7 @@ namespace IDRSNET
 
     public partial class CPageZone
     {
-        public CPageZone(IDRS.IDRS_ZONE_TYPE arg1) : base(arg1)
+        public CPageZone(IDRS.IDRS_ZONE_TYPE eZoneType) : base(eZoneType)
         {
         }
     };
@@ -189,9 +189,9 @@ namespace IDRSNET
         /// <summary>
         /// Creates a native shape of the given type, which this wrapper then owns.
         /// </summary>
-        public unsafe PageGraphicShapeBase(IDRS.CPageGraphicShape.GraphicShapeType arg1)
+        public unsafe PageGraphicShapeBase(IDRS.CPageGraphicShape.GraphicShapeType eShapeType)
         {
-            m_pUnmanagedObject = IDRS.CPageGraphicShape.Create(arg1);
+            m_pUnmanagedObject = IDRS.CPageGraphicShape.Create(eShapeType);
         }
 
         private unsafe void ReleaseUnmanagedObject()
@@ -203,7 +203,7 @@ namespace IDRSNET
 
     public partial class CPageGraphicShape
     {
-        public CPageGraphicShape(GraphicShapeType arg1) : base((IDRS.CPageGraphicShape.GraphicShapeType)arg1)
+        public CPageGraphicShape(GraphicShapeType eShapeType) : base((IDRS.CPageGraphicShape.GraphicShapeType)eShapeType)
         {
         }
     };
