@@ -67,7 +67,7 @@ namespace IDRSNET
             set
             {
                 // Setting Position seeks from the beginning, so the value is an absolute offset.
-                Seek((long)value, SeekOrigin.Begin);
+                Seek(value, SeekOrigin.Begin);
             }
         }
 
@@ -145,7 +145,7 @@ namespace IDRSNET
             }
             set
             {
-                Seek((long)value, SeekOrigin.Begin);
+                Seek(value, SeekOrigin.Begin);
             }
         }
 
@@ -215,7 +215,7 @@ namespace IDRSNET
             }
             set
             {
-                Seek((long)value, SeekOrigin.Begin);
+                Seek(value, SeekOrigin.Begin);
             }
         }
 

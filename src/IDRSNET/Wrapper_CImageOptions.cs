@@ -56,9 +56,7 @@ namespace IDRSNET
                 {
                     // The native flag counts as true only when it equals exactly 1. Any other
                     // nonzero value reads as false.
-                    Boolean _local1 = (((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetAppendToExistingFile() == 1);
-                    Boolean _local0 = _local1;
-                    return (_local0 == true);
+                    return ((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetAppendToExistingFile() == 1;
                 }
                 finally
                 {
@@ -68,9 +66,7 @@ namespace IDRSNET
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Boolean _local1 = (true);
-                Boolean _local2 = (value);
-                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetAppendToExistingFile(_local2 == _local1 ? 1 : 0);
+                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetAppendToExistingFile(value ? 1 : 0);
                 GC.KeepAlive(this);
             }
         }
@@ -82,8 +78,7 @@ namespace IDRSNET
                 try
                 {
                     // The value is passed through unchanged, with no range check on this side.
-                    uint _local0 = ((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetRowPerStrip();
-                    return _local0;
+                    return ((IDRS.CImageOptionsTiff*)m_objImageOptions)->GetRowPerStrip();
                 }
                 finally
                 {
@@ -92,7 +87,7 @@ namespace IDRSNET
             }
             set
             {
-                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetRowPerStrip((uint)value);
+                ((IDRS.CImageOptionsTiff*)m_objImageOptions)->SetRowPerStrip(value);
                 GC.KeepAlive(this);
             }
         }
@@ -119,9 +114,7 @@ namespace IDRSNET
                 {
                     // Same rule as the TIFF option: only a native value of exactly 1 reads as
                     // true.
-                    Boolean _local1 = (((IDRS.CImageOptionsPdf*)m_objImageOptions)->GetAppendToExistingFile() == 1);
-                    Boolean _local0 = _local1;
-                    return (_local0 == true);
+                    return ((IDRS.CImageOptionsPdf*)m_objImageOptions)->GetAppendToExistingFile() == 1;
                 }
                 finally
                 {
@@ -131,9 +124,7 @@ namespace IDRSNET
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Boolean _local1 = (true);
-                Boolean _local2 = (value);
-                ((IDRS.CImageOptionsPdf*)m_objImageOptions)->SetAppendToExistingFile(_local2 == _local1 ? 1 : 0);
+                ((IDRS.CImageOptionsPdf*)m_objImageOptions)->SetAppendToExistingFile(value ? 1 : 0);
                 GC.KeepAlive(this);
             }
         }
@@ -146,8 +137,7 @@ namespace IDRSNET
                 {
                     // The native value is narrowed to a byte, so anything above 255 wraps. For
                     // example, 300 reads back as 44.
-                    byte _local0 = (byte)((IDRS.CImageOptionsPdf*)m_objImageOptions)->GetJpegCompressionQualityFactor();
-                    return _local0;
+                    return (byte)((IDRS.CImageOptionsPdf*)m_objImageOptions)->GetJpegCompressionQualityFactor();
                 }
                 finally
                 {
@@ -156,7 +146,7 @@ namespace IDRSNET
             }
             set
             {
-                ((IDRS.CImageOptionsPdf*)m_objImageOptions)->SetJpegCompressionQualityFactor((byte)value);
+                ((IDRS.CImageOptionsPdf*)m_objImageOptions)->SetJpegCompressionQualityFactor(value);
                 GC.KeepAlive(this);
             }
         }
@@ -181,8 +171,7 @@ namespace IDRSNET
                 try
                 {
                     // The value is stored and returned as is. This wrapper gives it no meaning.
-                    uint _local0 = ((IDRS.CImageOptionsCustom*)m_objImageOptions)->GetCustomData();
-                    return _local0;
+                    return ((IDRS.CImageOptionsCustom*)m_objImageOptions)->GetCustomData();
                 }
                 finally
                 {
@@ -191,7 +180,7 @@ namespace IDRSNET
             }
             set
             {
-                ((IDRS.CImageOptionsCustom*)m_objImageOptions)->SetCustomData((uint)value);
+                ((IDRS.CImageOptionsCustom*)m_objImageOptions)->SetCustomData(value);
                 GC.KeepAlive(this);
             }
         }
