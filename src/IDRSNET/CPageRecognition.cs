@@ -125,13 +125,11 @@ namespace IDRSNET
                 // without checking the count.
                 m_xLanguageCandidate = new System.Collections.Generic.List<CIDRSLanguageCandidate>(3);
 
-                // Adding uint.MaxValue decrements t by one through wraparound, so the loop runs
-                // three times: t goes 3, 2, 1, 0.
                 uint t = 3u;
                 do
                 {
                     m_xLanguageCandidate.Add(new CIDRSLanguageCandidate());
-                    t += uint.MaxValue;
+                    --t;
                 }
                 while (t > 0);
 
