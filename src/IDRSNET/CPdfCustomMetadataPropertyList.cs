@@ -28,12 +28,12 @@ namespace IDRSNET
         {
             get
             {
-                uint num;
+                uint uiCount;
                 try
                 {
                     // The cast relies on this instance wrapping a native property list, which the
                     // derived class guarantees.
-                    num = Module1.GetPropertyListCount((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject);
+                    uiCount = Module1.GetPropertyListCount((IDRS.CPdfCustomMetadataPropertyList*)m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -41,7 +41,7 @@ namespace IDRSNET
                     // pointer.
                     GC.KeepAlive(this);
                 }
-                return num;
+                return uiCount;
             }
         }
         /// <summary>

@@ -8,7 +8,7 @@ namespace IDRSNET
     public abstract partial class CPdfCustomMetadataResource : IDisposable
     {
         /// <summary>
-        /// Pointer to the native object; every accessor passes it to NativeModule, so it must stay
+        /// Pointer to the native object; every accessor passes it to Module1, so it must stay
         /// valid until disposal.
         /// </summary>
         internal unsafe IDRS.CPdfCustomMetadataResource* m_pUnmanagedObject;
@@ -81,10 +81,10 @@ namespace IDRSNET
         {
             get
             {
-                string @string;
+                string strName;
                 try
                 {
-                    @string = ConversionUtils.ConvertIdrsCstrToString(Module1.GetContainerName((IDRS.CPdfCustomMetadataContainer*)m_pUnmanagedObject));
+                    strName = ConversionUtils.ConvertIdrsCstrToString(Module1.GetContainerName((IDRS.CPdfCustomMetadataContainer*)m_pUnmanagedObject));
                 }
                 finally
                 {
@@ -92,7 +92,7 @@ namespace IDRSNET
                     // cannot free the pointer mid-call.
                     GC.KeepAlive(this);
                 }
-                return @string;
+                return strName;
             }
         }
     }

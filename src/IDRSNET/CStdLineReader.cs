@@ -22,7 +22,7 @@ namespace IDRSNET
             if (xPixels != null && ui32ByteWidth != 0u)
             {
                 m_bPixels = new byte[xPixels.Length];
-                for (int i = 0; i < xPixels.Length; i = i + 1)
+                for (int i = 0; i < xPixels.Length; ++i)
                 {
                     m_bPixels[i] = xPixels[i];
                 }
@@ -55,7 +55,7 @@ namespace IDRSNET
             {
                 throw new CIDRSException("E:\\CI\\LW64_comp\\idrs-idrs15\\iDRSv15\\sources\\IDRSNET\\CStdLineReader.h", 81, ErrorCode.Failure);
             }
-            uint num;
+            uint uiIndex;
             byte[] array = new byte[(int)ui32Bytes];
             uint ui32ByteWidth;
 
@@ -67,15 +67,15 @@ namespace IDRSNET
             else
             {
                 Array.Copy(this.m_bPixels, (int)(ui32ByteWidth * ui32Line), array, 0, (int)ui32ByteWidth);
-                num = this.m_ui32ByteWidth;
-                if (num < ui32Bytes)
+                uiIndex = this.m_ui32ByteWidth;
+                if (uiIndex < ui32Bytes)
                 {
                     do
                     {
-                        array[(int)num] = 0;
-                        num += 1;
+                        array[uiIndex] = 0;
+                        ++uiIndex;
                     }
-                    while (num < ui32Bytes);
+                    while (uiIndex < ui32Bytes);
                 }
             }
             GC.KeepAlive(this);
