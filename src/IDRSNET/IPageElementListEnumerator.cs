@@ -39,27 +39,22 @@ namespace IDRSNET
 
 		public IPageElementListEnumerator(IObjPtrAccessor<T> argAccessor)
 		{
-			{
-				// -1 means before the first element; the first MoveNext reads index 0.
-				m_iCurrentIndex = -1;
-				m_objAccessor = argAccessor;
-			}
+			// -1 means before the first element; the first MoveNext reads index 0.
+			m_iCurrentIndex = -1;
+			m_objAccessor = argAccessor;
 		}
 
-		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool MoveNext()
 		{
+			// The count is re-read on every call, so the list's current size decides when
+			// iteration stops.
+			++m_iCurrentIndex;
+			if (m_iCurrentIndex >= m_objAccessor.GetCount())
 			{
-				// The count is re-read on every call, so the list's current size decides when
-				// iteration stops.
-				int i = m_iCurrentIndex + 1;
-				m_iCurrentIndex = i;
-				if (i >= m_objAccessor.GetCount())
-				{
-					return false;
-				}
-				m_objCurrent = m_objAccessor.GetAt(m_iCurrentIndex);
+				return false;
 			}
+			m_objCurrent = m_objAccessor.GetAt(m_iCurrentIndex);
 			return true;
 		}
 
