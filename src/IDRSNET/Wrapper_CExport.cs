@@ -443,11 +443,11 @@ namespace IDRSNET
         {
             int iCount = m_objObjPtrArrayAccessor.GetCount();
             EqualityComparer<T> objComparer = EqualityComparer<T>.Default;
-            for (int idx1 = 0; idx1 < iCount; ++idx1)
+            for (int iIndex = 0; iIndex < iCount; ++iIndex)
             {
-                if (objComparer.Equals(m_objObjPtrArrayAccessor.GetAt(idx1), value))
+                if (objComparer.Equals(m_objObjPtrArrayAccessor.GetAt(iIndex), value))
                 {
-                    return idx1;
+                    return iIndex;
                 }
             }
             return -1;
@@ -478,14 +478,14 @@ namespace IDRSNET
         public virtual void CopyTo(T[] array, int arrayIndex)
         {
             int iCount = m_objObjPtrArrayAccessor.GetCount();
-            int idx1 = 0;
+            int iIndex = 0;
             if (0 < iCount)
             {
                 do
                 {
-                    array.SetValue(m_objObjPtrArrayAccessor.GetAt(idx1), idx1 + arrayIndex);
-                    ++idx1;
-                } while (iCount > idx1);
+                    array.SetValue(m_objObjPtrArrayAccessor.GetAt(iIndex), iIndex + arrayIndex);
+                    ++iIndex;
+                } while (iCount > iIndex);
             }
         }
 
